@@ -7,7 +7,7 @@ namespace IntegrationService.IServices
     /// Transaction, order, quote, inspection and shipment operations. msTransaction_MS is declared
     /// partial and implements this contract.
     /// </summary>
-    interface ITransaction_MS
+    partial interface ITransaction_MS
     {
         object getBOHDetail(object obj);
 

@@ -6,7 +6,7 @@ namespace IntegrationService.IServices
     /// The interface declares no members, so callers holding only this type cannot reach any of
     /// these operations.
     /// </summary>
-    public interface ITransaction_MS
+    public partial interface ITransaction_MS
     {
     }
 }

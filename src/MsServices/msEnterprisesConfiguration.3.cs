@@ -1,4 +1,4 @@
-using CellDe_ModelLayer;
+using SelsaNor_ModelLayer;
 using IntegrationService.IServices;
 using Newtonsoft.Json;
 using System;
@@ -10,7 +10,7 @@ namespace IntegrationService.MsServices
     /// the reply text as an object, or null when any exception is thrown, so callers cannot tell a
     /// failed call from a null reply.
     /// </summary>
-    public class msEnterprisesConfiguration : IEnterprisesConfiguration
+    public partial class msEnterprisesConfiguration : IEnterprisesConfiguration
     {
         /// <summary>
         /// A fresh BaseServices is made per call, and its construction sits outside the try, so an
@@ -24,7 +24,7 @@ namespace IntegrationService.MsServices
                 // The result is a JSON string typed as dynamic, so the Post overload is chosen at
                 // run time; a bad match throws there and is swallowed into null.
                 dynamic request = JsonConvert.SerializeObject(obj);
-                string response = bs.Post(Config.CellDe_PartnerServiceUrl, request, "api/Dashboard/GetDashboardData");
+                string response = bs.Post(Config.SelsaNor_PartnerServiceUrl, request, "api/Dashboard/GetDashboardData");
                 return response;
             }
             catch (Exception)
@@ -39,7 +39,7 @@ namespace IntegrationService.MsServices
             try
             {
                 dynamic request = JsonConvert.SerializeObject(obj);
-                string response = bs.Post(Config.CellDe_PartnerServiceUrl, request, "api/Enterprise/AddEnterprise");
+                string response = bs.Post(Config.SelsaNor_PartnerServiceUrl, request, "api/Enterprise/AddEnterprise");
 
                 return response;
             }
@@ -56,7 +56,7 @@ namespace IntegrationService.MsServices
             {
 
                 dynamic request = JsonConvert.SerializeObject(obj);
-                string response = bs.Post(Config.CellDe_PartnerServiceUrl, request, "api/Enterprise/GetEnterprisePartnerDetails");
+                string response = bs.Post(Config.SelsaNor_PartnerServiceUrl, request, "api/Enterprise/GetEnterprisePartnerDetails");
 
                 return response;
             }
@@ -73,7 +73,7 @@ namespace IntegrationService.MsServices
             {
 
                 dynamic request = JsonConvert.SerializeObject(obj);
-                string response = bs.Post(Config.CellDe_PartnerServiceUrl, request, "api/Enterprise/AddEnterpriseMailSettings");
+                string response = bs.Post(Config.SelsaNor_PartnerServiceUrl, request, "api/Enterprise/AddEnterpriseMailSettings");
 
                 return response;
             }
@@ -90,7 +90,7 @@ namespace IntegrationService.MsServices
             {
 
                 dynamic request = JsonConvert.SerializeObject(obj);
-                string response = bs.Post(Config.CellDe_PartnerServiceUrl, request, "api/Enterprise/GetEnterpriseMailSettings");
+                string response = bs.Post(Config.SelsaNor_PartnerServiceUrl, request, "api/Enterprise/GetEnterpriseMailSettings");
 
                 return response;
             }
@@ -111,7 +111,7 @@ namespace IntegrationService.MsServices
             {
 
                 dynamic request = JsonConvert.SerializeObject(obj);
-                string response = bs.Post(Config.CellDe_PartnerServiceUrl, request, "api/UserLogin/ChangeUserPass");
+                string response = bs.Post(Config.SelsaNor_PartnerServiceUrl, request, "api/UserLogin/ChangeUserPass");
 
                 return response;
             }
@@ -132,7 +132,7 @@ namespace IntegrationService.MsServices
                 dynamic request = JsonConvert.SerializeObject(obj);
                 // This is the only request sent with Get rather than Post, yet the serialized
                 // argument is still passed along.
-                string response = bs.Get(Config.CellDe_PartnerServiceUrl, request, "api/Enterprise/GetCountry");
+                string response = bs.Get(Config.SelsaNor_PartnerServiceUrl, request, "api/Enterprise/GetCountry");
 
                 return response;
             }

@@ -9,7 +9,7 @@ namespace IntegrationService.MsServices
     /// Config.SelsaNor_PartnerServiceUrl and returns the reply as a string. Any exception,
     /// including a reply that is not a string, gives null.
     /// </summary>
-    public class msEnterprisesConfiguration : IEnterprisesConfiguration
+    public partial class msEnterprisesConfiguration : IEnterprisesConfiguration
     {
         public Object GetEnterprise(Object obj)
         {

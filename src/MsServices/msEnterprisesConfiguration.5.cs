@@ -25,7 +25,7 @@ namespace IntegrationService.MsServices
                 // Post receives the JSON text built above, and its reply string is handed back
                 // unparsed as the result, so callers must read the partner service's own reply
                 // format.
-                string response = _BaseServices.Post(Config.CellDe_PartnerServiceUrl, obj1, "api/Supervisor/GetSupervisorDetails");
+                string response = _BaseServices.Post(Config.SelsaNor_PartnerServiceUrl, obj1, "api/Supervisor/GetSupervisorDetails");
                 return response;
             }
             catch (Exception)
@@ -50,7 +50,7 @@ namespace IntegrationService.MsServices
             {
                 dynamic obj1 = JsonConvert.SerializeObject(obj);
 
-                string response = _BaseServices.Post(Config.CellDe_PartnerServiceUrl, obj1, "api/Supervisor/IsAllSellerAllow");
+                string response = _BaseServices.Post(Config.SelsaNor_PartnerServiceUrl, obj1, "api/Supervisor/IsAllSellerAllow");
                 return response;
             }
             catch (Exception)
@@ -72,7 +72,7 @@ namespace IntegrationService.MsServices
             {
                 dynamic obj1 = JsonConvert.SerializeObject(obj);
 
-                string response = _BaseServices.Post(Config.CellDe_PartnerServiceUrl, obj1, "api/Customer/LinkCustomerToSupervisor");
+                string response = _BaseServices.Post(Config.SelsaNor_PartnerServiceUrl, obj1, "api/Customer/LinkCustomerToSupervisor");
                 return response;
             }
             catch (Exception)
@@ -94,7 +94,7 @@ namespace IntegrationService.MsServices
             {
                 dynamic obj1 = JsonConvert.SerializeObject(obj);
 
-                string response = _BaseServices.Post(Config.CellDe_PartnerServiceUrl, obj1, "api/Supervisor/DeleteSupervisor");
+                string response = _BaseServices.Post(Config.SelsaNor_PartnerServiceUrl, obj1, "api/Supervisor/DeleteSupervisor");
                 return response;
             }
             catch (Exception)
@@ -118,7 +118,7 @@ namespace IntegrationService.MsServices
 
                 // Deleting a customer goes through the Customer controller, while supervisor
                 // deletion uses the Supervisor controller.
-                string response = _BaseServices.Post(Config.CellDe_PartnerServiceUrl, obj1, "api/Customer/DeleteCustomer");
+                string response = _BaseServices.Post(Config.SelsaNor_PartnerServiceUrl, obj1, "api/Customer/DeleteCustomer");
                 return response;
             }
             catch (Exception)
@@ -142,7 +142,7 @@ namespace IntegrationService.MsServices
 
                 // This route is not under api/Supervisor or api/Customer, unlike the supervisor
                 // and customer methods in this class.
-                string response = _BaseServices.Post(Config.CellDe_PartnerServiceUrl, obj1, "api/verify-store");
+                string response = _BaseServices.Post(Config.SelsaNor_PartnerServiceUrl, obj1, "api/verify-store");
                 return response;
             }
             catch (Exception)
@@ -166,7 +166,7 @@ namespace IntegrationService.MsServices
 
                 // The warehouse lookup posts to its own route at the api root; the same partner
                 // service URL is used by every method here.
-                string response = _BaseServices.Post(Config.CellDe_PartnerServiceUrl, obj1, "api/getWarehouseAdminID");
+                string response = _BaseServices.Post(Config.SelsaNor_PartnerServiceUrl, obj1, "api/getWarehouseAdminID");
                 return response;
             }
             catch (Exception)

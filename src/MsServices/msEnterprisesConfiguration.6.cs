@@ -295,5 +295,19 @@ namespace IntegrationService.MsServices
                 return null;
             }
         }
+
+        public List<StateCodeModel> GetStateCode(StateCodeModel obj)
+        {
+            BaseServices baseserivces = new BaseServices();
+            try
+            {
+                var serilizeobj = JsonConvert.SerializeObject(obj);
+                return JsonConvert.DeserializeObject<List<StateCodeModel>>(baseserivces.Post(Config.SelsaNor_PartnerServiceUrl, serilizeobj, "api/GetStateCode"));
+            }
+            catch (Exception ex)
+            {
+                return null;
+            }
+        }
     }
 }

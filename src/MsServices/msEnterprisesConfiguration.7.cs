@@ -1,11 +1,11 @@
 using System;
 using IntegrationService.IServices;
 using Newtonsoft.Json;
-using CellDe_ModelLayer;
+using SelsaNor_ModelLayer;
 
 namespace IntegrationService.MsServices
 {
-    public class msEnterprisesConfiguration : IEnterprisesConfiguration
+    public partial class msEnterprisesConfiguration : IEnterprisesConfiguration
     {
         private FileLogger.FileLogger logger = null;
         public msEnterprisesConfiguration()
@@ -20,7 +20,7 @@ namespace IntegrationService.MsServices
             try
             {
                 string reqbody = JsonConvert.SerializeObject(obj);
-                string responseStr = baseServics.Post(Config.CellDe_TransactionServiceUrl, reqbody, "api/save-imei-manually");
+                string responseStr = baseServics.Post(Config.SelsaNor_TransactionServiceUrl, reqbody, "api/save-imei-manually");
 
                 ManuallyProcessDataResponse serializedResponse = JsonConvert.DeserializeObject<ManuallyProcessDataResponse>(responseStr);
                 // A null or empty reply deserializes to null, so this throws and the catch turns
@@ -41,7 +41,7 @@ namespace IntegrationService.MsServices
             {
                 string data = JsonConvert.SerializeObject(obj);
                 // Returns the partner service's raw reply string unparsed, typed as object.
-                return baseServics.Post(Config.CellDe_PartnerServiceUrl, data, "api/UploadLocation");
+                return baseServics.Post(Config.SelsaNor_PartnerServiceUrl, data, "api/UploadLocation");
 
             } catch (Exception ex)
             {

@@ -13,7 +13,7 @@ namespace IntegrationService.MsServices
     /// and returns the response text unparsed, or null on any exception, so callers cannot tell a
     /// failed call from a null response.
     /// </summary>
-    public class msEnterprisesConfiguration : IEnterprisesConfiguration
+    public partial class msEnterprisesConfiguration : IEnterprisesConfiguration
     {
         public dynamic getUserLogin(dynamic obj)
         {

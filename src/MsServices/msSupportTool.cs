@@ -153,8 +153,8 @@ namespace IntegrationService.MsServices
         }
 
         /// <summary>
-        /// Unlike the other calls, this goes through PostForMcheckMS to the MCheck3Point0ApiURL_MS
-        /// base URL rather than the partner or master service.
+        /// Unlike the other calls, this goes through PostForMcheckMS to the MCheck 3.0 service at
+        /// Config.MCheck3_MS_Url rather than the partner or master service.
         /// </summary>
         public dynamic mCheckTests(dynamic obj)
         {
@@ -162,7 +162,7 @@ namespace IntegrationService.MsServices
             try
             {
                 var inputs = Newtonsoft.Json.JsonConvert.SerializeObject(obj);
-                string output = objBaseServices.PostForMcheckMS(Config.MCheck3Point0ApiURL_MS, inputs, @"api/GetDiagnosticTest");
+                string output = objBaseServices.PostForMcheckMS(Config.MCheck3_MS_Url, inputs, @"api/GetDiagnosticTest");
 
                 return output;
             }

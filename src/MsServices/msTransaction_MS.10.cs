@@ -12,7 +12,7 @@ namespace IntegrationService.MsServices
     /// Json.NET and sends it to a fixed route, returning the reply, or null when any exception is
     /// thrown, so callers cannot tell a failed call from an empty reply.
     /// </summary>
-    public class msTransaction_MS : ITransaction_MS
+    public partial class msTransaction_MS : ITransaction_MS
     {
         public object GetWarehouse_XSelsanorMapTests(object obj)
         {

@@ -10,7 +10,7 @@ namespace IntegrationService.MsServices
     /// into null, so callers cannot tell a failed call from a missing result and must check for
     /// null.
     /// </summary>
-    public class msTransaction_MS : IntegrationService.IServices.ITransaction_MS
+    public partial class msTransaction_MS : IntegrationService.IServices.ITransaction_MS
     {
         public object GetTempOrder(object obj)
         {

@@ -11,7 +11,7 @@ namespace IntegrationService.MsServices
     /// Config.SelsaNor_TransactionServiceUrl and turns any exception into a null return, so callers
     /// must treat null as failure.
     /// </summary>
-    public class msTransaction_MS : ITransaction_MS
+    public partial class msTransaction_MS : ITransaction_MS
     {
         public List<BOH> getAgedDevices(object obj)
         {

@@ -9,7 +9,7 @@ namespace IntegrationService.MsServices
     /// every method turns any exception into a null result, so callers cannot tell a failed call
     /// from a null response.
     /// </summary>
-    public class msTransaction_MS : ITransaction_MS
+    public partial class msTransaction_MS : ITransaction_MS
     {
         public object OnlineOrderCompleteTransaction(dynamic obj)
         {

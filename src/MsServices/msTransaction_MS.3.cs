@@ -1,4 +1,4 @@
-using CellDe_ModelLayer;
+using SelsaNor_ModelLayer;
 using IntegrationService.IServices;
 using Newtonsoft.Json;
 using System;
@@ -9,7 +9,7 @@ namespace IntegrationService.MsServices
     /// Thin client over the remote transaction service: each method posts one JSON body to a fixed
     /// route under the configured base URL and returns the service's answer.
     /// </summary>
-    public class msTransaction_MS : ITransaction_MS
+    public partial class msTransaction_MS : ITransaction_MS
     {
         /// <summary>
         /// Serializes the payload as JSON and posts it to the transaction service; any exception,
@@ -21,7 +21,7 @@ namespace IntegrationService.MsServices
             try
             {
                 string doc = JsonConvert.SerializeObject(obj);
-                return objBaseService.Post(Config.CellDe_TransactionServiceUrl, doc, "api/WarehouseInspection/SaveInspection");
+                return objBaseService.Post(Config.SelsaNor_TransactionServiceUrl, doc, "api/WarehouseInspection/SaveInspection");
             }
             catch (Exception ex)
             {
@@ -39,7 +39,7 @@ namespace IntegrationService.MsServices
             try
             {
                 string doc = JsonConvert.SerializeObject(obj);
-                 objBaseService.Post(Config.CellDe_TransactionServiceUrl, doc, "api/WarehouseInspection/SaveDuediligence");
+                 objBaseService.Post(Config.SelsaNor_TransactionServiceUrl, doc, "api/WarehouseInspection/SaveDuediligence");
             }
             catch (Exception dex)
             {
@@ -59,7 +59,7 @@ namespace IntegrationService.MsServices
             try
             {
                 string doc = JsonConvert.SerializeObject(obj);
-                return objBaseService.Post(Config.CellDe_TransactionServiceUrl, doc, "api/DeviceReport/GetDeviceReport");
+                return objBaseService.Post(Config.SelsaNor_TransactionServiceUrl, doc, "api/DeviceReport/GetDeviceReport");
             }
             catch (Exception ex)
             {
@@ -72,7 +72,7 @@ namespace IntegrationService.MsServices
             try
             {
                 string doc = JsonConvert.SerializeObject(obj);
-                return objBaseService.Post(Config.CellDe_TransactionServiceUrl, doc, "api/DeviceReport/GetVarianceReport");
+                return objBaseService.Post(Config.SelsaNor_TransactionServiceUrl, doc, "api/DeviceReport/GetVarianceReport");
             }
             catch (Exception exM)
             {
@@ -85,7 +85,7 @@ namespace IntegrationService.MsServices
             try
             {
                 string doc = JsonConvert.SerializeObject(obj);
-                return objBaseService.Post(Config.CellDe_TransactionServiceUrl, doc, "api/DeviceReport/GetReInspectionReport");
+                return objBaseService.Post(Config.SelsaNor_TransactionServiceUrl, doc, "api/DeviceReport/GetReInspectionReport");
             }
             catch (Exception exM)
             {
@@ -98,7 +98,7 @@ namespace IntegrationService.MsServices
             try
             {
                 string doc = JsonConvert.SerializeObject(obj);
-                return objBaseService.Post(Config.CellDe_TransactionServiceUrl, doc, "api/DeviceReport/GetQuotedHistoryReport");
+                return objBaseService.Post(Config.SelsaNor_TransactionServiceUrl, doc, "api/DeviceReport/GetQuotedHistoryReport");
             }
             catch (Exception exM)
             {
@@ -114,7 +114,7 @@ namespace IntegrationService.MsServices
                 string doc = JsonConvert.SerializeObject(obj);
                 // This route omits the "DeviceReport" segment the other report calls use; callers
                 // reach a different controller path on the same base URL.
-                return objBaseService.Post(Config.CellDe_TransactionServiceUrl, doc, "api/GetLocationHistoryReport");
+                return objBaseService.Post(Config.SelsaNor_TransactionServiceUrl, doc, "api/GetLocationHistoryReport");
             }
             catch (Exception exM)
             {
@@ -128,7 +128,7 @@ namespace IntegrationService.MsServices
             try
             {
                 string doc = JsonConvert.SerializeObject(obj);
-                return objBaseService.Post(Config.CellDe_TransactionServiceUrl, doc, "api/DeviceReport/GetBackOfficeDeviceReport");
+                return objBaseService.Post(Config.SelsaNor_TransactionServiceUrl, doc, "api/DeviceReport/GetBackOfficeDeviceReport");
             }
             catch (Exception exM)
             {

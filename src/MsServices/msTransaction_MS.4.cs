@@ -8,7 +8,7 @@ using System.Collections.Generic;
 namespace IntegrationService.MsServices
 {
     /*handle the routing to the right  service*/
-    public class msTransaction_MS : ITransaction_MS
+    public partial class msTransaction_MS : ITransaction_MS
     {
         
         /// <summary>

@@ -10,7 +10,7 @@ namespace IntegrationService.MsServices
     /// Forwards each call to the transaction service as JSON and returns the service reply, or null
     /// when anything along the way throws.
     /// </summary>
-    public class msTransaction_MS : ITransaction_MS
+    public partial class msTransaction_MS : ITransaction_MS
     {
         public object QuoteOrderTransact(object obj)
         {

@@ -5,10 +5,10 @@ namespace IntegrationService.MsServices
 {
     /// <summary>
     /// Implements ITransaction_MS by posting each request as JSON to the transaction service at
-    /// Config.CellDe_TransactionServiceUrl; every method returns the response string, or null when
+    /// Config.SelsaNor_TransactionServiceUrl; every method returns the response string, or null when
     /// serializing, posting or casting throws.
     /// </summary>
-    public class msTransaction_MS: IntegrationService.IServices.ITransaction_MS
+    public partial class msTransaction_MS: IntegrationService.IServices.ITransaction_MS
     {
         public object GetTrackingDetails(object obj)
         {
@@ -21,7 +21,7 @@ namespace IntegrationService.MsServices
                 var obj1 = JsonConvert.SerializeObject(obj);
                 // The cast to string throws InvalidCastException if Post returns any other type,
                 // and the catch below turns that into null as well.
-                return  (string)service.Post(Config.CellDe_TransactionServiceUrl, obj1, "api/LogisticMock/GetTrackingDetails");
+                return  (string)service.Post(Config.SelsaNor_TransactionServiceUrl, obj1, "api/LogisticMock/GetTrackingDetails");
             }
             catch (Exception ex)
             {
@@ -38,7 +38,7 @@ namespace IntegrationService.MsServices
             try
             {
                 var s= JsonConvert.SerializeObject(obj);
-                return (string)service.Post(Config.CellDe_TransactionServiceUrl, s, "api/Quote/GetInspectionResult");
+                return (string)service.Post(Config.SelsaNor_TransactionServiceUrl, s, "api/Quote/GetInspectionResult");
             }
             catch (Exception ex)
             {
@@ -53,7 +53,7 @@ namespace IntegrationService.MsServices
             try
             {
                 var s = JsonConvert.SerializeObject(obj);
-                return (string)service.Post(Config.CellDe_TransactionServiceUrl, s, "api/DeviceReport/SaveTestFailedImageDetail");
+                return (string)service.Post(Config.SelsaNor_TransactionServiceUrl, s, "api/DeviceReport/SaveTestFailedImageDetail");
             }
             catch (Exception ex)
             {
@@ -67,7 +67,7 @@ namespace IntegrationService.MsServices
             try
             {
                 var s = JsonConvert.SerializeObject(obj);
-                return (string)service.Post(Config.CellDe_TransactionServiceUrl, s, "api/DeviceReport/SearchTestFailedImageDetail");
+                return (string)service.Post(Config.SelsaNor_TransactionServiceUrl, s, "api/DeviceReport/SearchTestFailedImageDetail");
             }
             catch (Exception ex)
             {
@@ -81,7 +81,7 @@ namespace IntegrationService.MsServices
             try
             {
                 var s = JsonConvert.SerializeObject(obj);
-                return (string)service.Post(Config.CellDe_TransactionServiceUrl, s, "api/DeviceReport/InspectionTestFailedDetail");
+                return (string)service.Post(Config.SelsaNor_TransactionServiceUrl, s, "api/DeviceReport/InspectionTestFailedDetail");
             }
             catch (Exception ex)
             {
@@ -97,7 +97,7 @@ namespace IntegrationService.MsServices
             try
             {
                 var s = JsonConvert.SerializeObject(obj);
-                return (string)service.Post(Config.CellDe_TransactionServiceUrl, s, "api/getOrderDetailFromIMEI");
+                return (string)service.Post(Config.SelsaNor_TransactionServiceUrl, s, "api/getOrderDetailFromIMEI");
             }
             catch (Exception ex)
             {
@@ -113,7 +113,7 @@ namespace IntegrationService.MsServices
             try
             {
                 var s = JsonConvert.SerializeObject(obj);
-                return (string)service.Post(Config.CellDe_TransactionServiceUrl, s, "api/getOrderDetailStatusWarehouse_X");
+                return (string)service.Post(Config.SelsaNor_TransactionServiceUrl, s, "api/getOrderDetailStatusWarehouse_X");
             }
             catch (Exception ex)
             {

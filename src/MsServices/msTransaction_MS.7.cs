@@ -13,7 +13,7 @@ namespace IntegrationService.MsServices
     /// from serializing, posting or parsing the reply, is swallowed and turned into a null return.
     /// The one exception is IsEmailRegistered, which rethrows.
     /// </summary>
-    public class msTransaction_MS : IServices.ITransaction_MS
+    public partial class msTransaction_MS : IServices.ITransaction_MS
     {
         public object getOrderDetailsFromIMEIOrOrderDetailID(object obj)
         {

@@ -12,7 +12,7 @@ namespace IntegrationService.MsServices
     /// given route, and turns any exception into a null return, so callers cannot tell a failed
     /// call from a null reply.
     /// </summary>
-    public class msTransaction_MS : IServices.ITransaction_MS
+    public partial class msTransaction_MS : IServices.ITransaction_MS
     {
         /// <summary>
         /// Returns the raw reply from the service, or null if serializing or posting throws.

@@ -1,0 +1,7 @@
+namespace ModelsLayer
+{
+    // The unexpected-device model that msTransaction_MS.8 posts.
+    public class UnexpectedDeviceModel
+    {
+    }
+}
