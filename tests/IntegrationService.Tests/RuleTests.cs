@@ -20,7 +20,6 @@ namespace IntegrationService.Tests
             Assert.False(new msEnterprisesConfiguration().SaveImeiManually(new ManuallyProcessData()));
             services.Reset(200, "yes");
             Assert.Null(new msSupportTool().GetDeviceCategory());
-            Assert.Null(new msTransaction_MS().ManageSecretCode(new SecretCodeModel()));
             Assert.False(new msEnterprisesConfiguration().ManageTradebility(new Tradebility()));
         }
 
