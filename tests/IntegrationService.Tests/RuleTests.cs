@@ -37,9 +37,11 @@ namespace IntegrationService.Tests
         public void LiteLoginLogsItsFailureAndReturnsEmpty()
         {
             services.Reset(500, "failure");
+            var log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "IntegrationService.log");
+            File.Delete(log);
             object reply = new msEnterprisesConfiguration().Warehouse_x_Lite_Login(new { UserName = "anna" });
             Assert.Equal("", reply);
-            var last = File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "IntegrationService.log")).Last();
+            var last = File.ReadAllLines(log).Last();
             Assert.Contains(" Error msEnterprisesConfiguration, Method: Warehouse_x_Lite_Login, Exception: ", last);
         }
 
