@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Text;
@@ -19,7 +20,7 @@ namespace IntegrationService
 
         /// <summary>
         /// Posts data as JSON to url + route. headers are the caller's incoming request headers,
-        /// copied onto the outgoing request; null means none.
+        /// copied onto the outgoing request all but Host, which the outgoing URL sets; null means none.
         /// </summary>
         public string Post(string url, string data, string route, IEnumerable<KeyValuePair<string, IEnumerable<string>>> headers)
         {
@@ -29,6 +30,7 @@ namespace IntegrationService
             {
                 foreach (var header in headers)
                 {
+                    if (string.Equals(header.Key, "Host", StringComparison.OrdinalIgnoreCase)) continue;
                     request.Headers.TryAddWithoutValidation(header.Key, header.Value);
                 }
             }

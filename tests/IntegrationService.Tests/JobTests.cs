@@ -79,6 +79,7 @@ namespace IntegrationService.Tests
             var headers = new HttpRequestMessage().Headers;
             headers.Add("X-Caller", "controller-7");
             headers.Add("Authorization", "Bearer token-1");
+            headers.Host = "frontend.example";
             object reply = new msTransaction_MS().SearchOrderDetails(headers, new { IMEI = "3569" });
             AssertSent("POST", "/transaction/api/SearchOrder/SearchOrderDetails", "{\"IMEI\":\"3569\"}");
             Assert.Equal("controller-7", services.Last.Headers["X-Caller"]);
