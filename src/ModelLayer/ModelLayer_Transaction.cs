@@ -1,32 +1,34 @@
+using SelsaNor_ModelLayer;
+
 namespace ModelLayer_Transaction
 {
     // Models of the transaction-service calls made in msEnterprisesConfiguration.6.
-    public class FileNameModel
+    public class FileNameModel : ServiceModel
     {
     }
 
-    public class FileNameRequestModel
+    public class FileNameRequestModel : ServiceModel
     {
         public int OrderDetailsID { get; set; }
     }
 
-    public class PaymentInformation
+    public class PaymentInformation : ServiceModel
     {
     }
 
-    public class PaymentIntegrationData
+    public class PaymentIntegrationData : ServiceModel
     {
     }
 
-    public class PaymentIntegrationModel
+    public class PaymentIntegrationModel : ServiceModel
     {
     }
 
-    public class Reports
+    public class Reports : ServiceModel
     {
     }
 
-    public class WarehouseQuoteRequestModel
+    public class WarehouseQuoteRequestModel : ServiceModel
     {
     }
 }

@@ -1,226 +1,237 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using System.Collections.Generic;
+
 namespace SelsaNor_ModelLayer
 {
+    // The base of every model: Fields are the fields a caller and a service exchange, and the library passes them on as they are.
+    public class ServiceModel
+    {
+        [JsonExtensionData]
+        public IDictionary<string, JToken> Fields { get; set; } = new Dictionary<string, JToken>();
+    }
+
     // Request and reply models, each with only the members that this code reads or writes.
-    public class BOH
+    public class BOH : ServiceModel
     {
     }
 
-    public class BoxModel
+    public class BoxModel : ServiceModel
     {
     }
 
-    public class CreateLabelModel
+    public class CreateLabelModel : ServiceModel
     {
     }
 
-    public class CreateShipmentsModel
+    public class CreateShipmentsModel : ServiceModel
     {
     }
 
-    public class CustomerOrderDetailModel
+    public class CustomerOrderDetailModel : ServiceModel
     {
     }
 
-    public class CustomerPaymentTypeModel
+    public class CustomerPaymentTypeModel : ServiceModel
     {
         public bool IsEncrypted { get; set; }
     }
 
-    public class DeviceCategoryModel
+    public class DeviceCategoryModel : ServiceModel
     {
     }
 
-    public class DeviceColorModel
+    public class DeviceColorModel : ServiceModel
     {
     }
 
-    public class DeviceFaultImages
+    public class DeviceFaultImages : ServiceModel
     {
     }
 
-    public class DocumentShipmentModel
+    public class DocumentShipmentModel : ServiceModel
     {
     }
 
-    public class DownlaodExcelFileModel
+    public class DownlaodExcelFileModel : ServiceModel
     {
     }
 
-    public class Duediligence
+    public class Duediligence : ServiceModel
     {
     }
 
-    public class EnterpriseStoreOrderInfoRequestModel
+    public class EnterpriseStoreOrderInfoRequestModel : ServiceModel
     {
     }
 
-    public class EraseInspectModel
+    public class EraseInspectModel : ServiceModel
     {
     }
 
-    public class EraseInspectStatusModel
+    public class EraseInspectStatusModel : ServiceModel
     {
     }
 
-    public class ErrorModel
+    public class ErrorModel : ServiceModel
     {
     }
 
-    public class ErrorSatusModel
+    public class ErrorSatusModel : ServiceModel
     {
     }
 
-    public class FMIPModel
+    public class FMIPModel : ServiceModel
     {
     }
 
-    public class GetpaymentFileDetailsModel
+    public class GetpaymentFileDetailsModel : ServiceModel
     {
     }
 
-    public class IdentityTypeModel
+    public class IdentityTypeModel : ServiceModel
     {
     }
 
-    public class InsertSkuModel
+    public class InsertSkuModel : ServiceModel
     {
     }
 
-    public class InspectionReportUDIDetail
+    public class InspectionReportUDIDetail : ServiceModel
     {
     }
 
-    public class LocationModel
+    public class LocationModel : ServiceModel
     {
     }
 
-    public class LogisticMock
+    public class LogisticMock : ServiceModel
     {
     }
 
-    public class LogisticRequestResponseModel
+    public class LogisticRequestResponseModel : ServiceModel
     {
     }
 
-    public class LogisticTrackingResponse
+    public class LogisticTrackingResponse : ServiceModel
     {
     }
 
-    public class ManuallyProcessData
+    public class ManuallyProcessData : ServiceModel
     {
     }
 
-    public class ManuallyProcessDataResponse
+    public class ManuallyProcessDataResponse : ServiceModel
     {
         public bool OrderStatus { get; set; }
     }
 
-    public class NewsletterSubscriberModel
+    public class NewsletterSubscriberModel : ServiceModel
     {
     }
 
-    public class OrderDetailStatus
+    public class OrderDetailStatus : ServiceModel
     {
     }
 
-    public class OrderDetailStatusHistoryRequestModel
+    public class OrderDetailStatusHistoryRequestModel : ServiceModel
     {
     }
 
-    public class OrderDetailTestGroupingRequestModel
+    public class OrderDetailTestGroupingRequestModel : ServiceModel
     {
     }
 
-    public class OrderDetails
+    public class OrderDetails : ServiceModel
     {
         public bool IsEncrypted { get; set; }
     }
 
-    public class OrderHistoryModel
+    public class OrderHistoryModel : ServiceModel
     {
     }
 
-    public class OverridePhoneModelsRequest
+    public class OverridePhoneModelsRequest : ServiceModel
     {
     }
 
-    public class PhoneModel
+    public class PhoneModel : ServiceModel
     {
     }
 
-    public class PriceRequest
+    public class PriceRequest : ServiceModel
     {
     }
 
-    public class ReceperoDataModel
+    public class ReceperoDataModel : ServiceModel
     {
     }
 
-    public class ReciperoSKU
+    public class ReciperoSKU : ServiceModel
     {
     }
 
-    public class ReturnKitInformation
+    public class ReturnKitInformation : ServiceModel
     {
     }
 
-    public class SecretCodeModel
+    public class SecretCodeModel : ServiceModel
     {
     }
 
-    public class ShipmentDetails
+    public class ShipmentDetails : ServiceModel
     {
     }
 
-    public class StateCodeModel
+    public class StateCodeModel : ServiceModel
     {
     }
 
-    public class SuccessStatus
+    public class SuccessStatus : ServiceModel
     {
     }
 
-    public class TestToolTipModel
+    public class TestToolTipModel : ServiceModel
     {
     }
 
-    public class TrackingModel
+    public class TrackingModel : ServiceModel
     {
     }
 
-    public class Tradebility
+    public class Tradebility : ServiceModel
     {
     }
 
-    public class TradingDevicesModel
+    public class TradingDevicesModel : ServiceModel
     {
     }
 
-    public class TransactionReportNotes
+    public class TransactionReportNotes : ServiceModel
     {
     }
 
-    public class UpdateCustomIMEIDevice
+    public class UpdateCustomIMEIDevice : ServiceModel
     {
     }
 
-    public class UserModel
+    public class UserModel : ServiceModel
     {
     }
 
-    public class WarehouseFaultyImagesResetModel
+    public class WarehouseFaultyImagesResetModel : ServiceModel
     {
     }
 
-    public class WarehouseXReportRequestModel
+    public class WarehouseXReportRequestModel : ServiceModel
     {
     }
 
-    public class Warehouse_xBatchModel
+    public class Warehouse_xBatchModel : ServiceModel
     {
     }
 
-    public class Warehouse_xDeviceModel
+    public class Warehouse_xDeviceModel : ServiceModel
     {
     }
 }

@@ -50,9 +50,10 @@ namespace IntegrationService.Tests
             var service = new msEnterprisesConfiguration();
             Assert.Equal("reply", service.InspectionDeviceInspectionGradeDetails(1, 2, 3));
             AssertSent("GET", "/partner/api/Inspection/InspectionDeviceInspectionGradeDetails?EnterpriseID=1&EnterprisePartnerID=2&McheckInformationID=3", "");
-            services.Reset(200, "[{},{}]");
-            Assert.Equal(2, service.GetStateCode(new StateCodeModel()).Count);
-            AssertSent("POST", "/partner/api/GetStateCode", "{}");
+            services.Reset(200, "[{\"StateCode\":\"CA\"},{\"StateCode\":\"NY\"}]");
+            var states = service.GetStateCode(new StateCodeModel { Fields = { ["CountryID"] = 1 } });
+            AssertSent("POST", "/partner/api/GetStateCode", "{\"CountryID\":1}");
+            Assert.Equal(new[] { "CA", "NY" }, states.ConvertAll(s => (string)s.Fields["StateCode"]));
         }
 
         [Fact]
@@ -107,16 +108,20 @@ namespace IntegrationService.Tests
         public void LogisticsforTrackingRunsItsSixStepsInOrder()
         {
             services.Reset(200, "{}");
-            services.Reply("/logistic/api/ShipmentTracking", "[{},{}]");
-            var mock = new LogisticMock();
-            object reply = new msTransaction_MS().LogisticsforTracking(mock);
+            services.Reply("/logistic/api/ShipmentBooking", "{\"BookingID\":5}");
+            services.Reply("/logistic/api/ShipmentTracking", "[{\"Status\":\"Sent\"},{}]");
+            services.Reply("/transaction/api/LogisticShipmentTracking", "{\"Saved\":true}");
+            var mock = new LogisticMock { Fields = { ["OrderID"] = 11 } };
+            var reply = (LogisticMock)new msTransaction_MS().LogisticsforTracking(mock);
+            Assert.Equal("{\"OrderID\":11}", services.Requests[0].Body);
+            // each step is sent the reply of the one before it
+            Assert.Equal("{\"BookingID\":5}", services.Requests[1].Body);
             Assert.Equal(new[] { "/logistic/api/ShipmentBooking", "/transaction/api/LogisticTrackingNumber", "/logistic/api/ShipmentPickup",
                 "/transaction/api/LogisticShipmentPickup", "/logistic/api/ShipmentTracking", "/transaction/api/LogisticShipmentTracking" },
                 services.Requests.ConvertAll(r => r.Url));
             // the tracking list that the logistics service answered goes on to the transaction service
-            AssertSent("POST", "/transaction/api/LogisticShipmentTracking", "[{},{}]");
-            Assert.IsType<LogisticMock>(reply);
-            Assert.NotSame(mock, reply);
+            AssertSent("POST", "/transaction/api/LogisticShipmentTracking", "[{\"Status\":\"Sent\"},{}]");
+            Assert.True((bool)reply.Fields["Saved"]);
         }
 
         [Fact]
