@@ -3,8 +3,7 @@ using SelsaNor_ModelLayer;
 namespace IntegrationService.IServices
 {
     /// <summary>
-    /// The interface declares no members, so callers holding only this type cannot reach any of
-    /// these operations.
+    /// Declared partial: its members stand in ITransaction_MS.2.cs.
     /// </summary>
     public partial interface ITransaction_MS
     {
