@@ -2,6 +2,7 @@ using IntegrationService.IServices;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
+using System.Web;
 namespace IntegrationService.MsServices
 {
     public partial class msEnterprisesConfiguration : IEnterprisesConfiguration
@@ -37,11 +38,11 @@ namespace IntegrationService.MsServices
             BaseServices baseServices = new BaseServices();
             try
             {
-                // Values are joined into the query as they are, with no encoding, so OrderDate
-                // reaches the service in exactly the format the caller passed.
+                // OrderDate is URL-encoded, so a time, a '+' or an '&' in it reaches the service
+                // as the caller passed it; the int values need no encoding.
                 var postMethodParametername = "api/Inspection/InspectionTestDetails" + "?EnterpriseID=" + EnterpriseID
                    + "&EnterprisePartnerID=" + EnterprisePartnerID + "&McheckInformationID=" + McheckInformationID + "&DeviceCategoryID=" + DeviceCategoryID
-                   + "&DeviceCategoryType=" + DeviceCategoryType + "&OrderDate=" + OrderDate + "&LanguageID=" + LanguageID;
+                   + "&DeviceCategoryType=" + DeviceCategoryType + "&OrderDate=" + HttpUtility.UrlEncode(OrderDate) + "&LanguageID=" + LanguageID;
                 // The dictionary holds only five of the values. DeviceCategoryID and
                 // DeviceCategoryType reach the service only through the query string built above.
                 var parameters = new Dictionary<string, string>();
