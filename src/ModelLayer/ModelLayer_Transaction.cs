@@ -2,7 +2,7 @@ using SelsaNor_ModelLayer;
 
 namespace ModelLayer_Transaction
 {
-    // Models of the transaction-service calls made in msEnterprisesConfiguration.6.
+    // Models of the transaction-service calls made in msEnterprisesConfiguration.Warehouse_x.cs.
     public class FileNameModel : ServiceModel
     {
     }

@@ -2,7 +2,7 @@ using SelsaNor_ModelLayer;
 
 namespace ModelsLayer
 {
-    // The unexpected-device model that msTransaction_MS.8 posts.
+    // The unexpected-device model that msTransaction_MS.Shipments.cs posts.
     public class UnexpectedDeviceModel : ServiceModel
     {
     }
