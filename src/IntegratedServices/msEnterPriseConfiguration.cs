@@ -22,9 +22,7 @@ namespace IntegratedServices
                 // a runtime-bound dynamic call; a null argument serializes to the JSON text null.
                 var data = JsonConvert.SerializeObject((object)obj);
                 var url = "api/GetEnterprise";
-                // This cast is resolved at run time, so a non-string result from Get throws here
-                // instead of reaching the caller.
-                return (string)Service.Get(Config.SelsaNor_PartnerServiceUrl, data, url);
+                return Service.Get(Config.SelsaNor_PartnerServiceUrl, data, url);
             }
             catch (Exception ex)
             {
@@ -40,7 +38,7 @@ namespace IntegratedServices
             {
                 var data = JsonConvert.SerializeObject((object)obj);
                 var url = "api/GetStoreDetails";
-                return (string)Service.Post(Config.SelsaNor_PartnerServiceUrl, data, url);
+                return Service.Post(Config.SelsaNor_PartnerServiceUrl, data, url);
             }
             catch (Exception ex)
             {
@@ -53,12 +51,10 @@ namespace IntegratedServices
             try
             {
                 // Serializing a bare int gives just its digits, so 42 becomes the body "42".
-                var data = JsonConvert.SerializeObject((object)EnterpriseID);
+                var data = JsonConvert.SerializeObject(EnterpriseID);
                 // The same ID is also placed in the route, so 42 requests
                 // "api/GetEnterprisePartner/42".
                 var url = "api/GetEnterprisePartner/" + EnterpriseID;
-                // There is no string cast here, so the caller receives whatever Get returns,
-                // unconverted.
                 return Service.Get(Config.SelsaNor_PartnerServiceUrl, data, url);
             }
             catch (Exception ex)
@@ -75,7 +71,7 @@ namespace IntegratedServices
             {
                 var data = JsonConvert.SerializeObject((object)obj);
                 var url = "api/CreateStore";
-                return (string)Service.Post(Config.SelsaNor_PartnerServiceUrl, data, url);
+                return Service.Post(Config.SelsaNor_PartnerServiceUrl, data, url);
             }
             catch (Exception ex)
             {
@@ -89,7 +85,7 @@ namespace IntegratedServices
             {
                 var data = JsonConvert.SerializeObject((object)obj);
                 var url = "api/UpdateisActive";
-                return (string)Service.Post(Config.SelsaNor_PartnerServiceUrl, data, url);
+                return Service.Post(Config.SelsaNor_PartnerServiceUrl, data, url);
             }
             catch (Exception ex)
             {
@@ -103,11 +99,10 @@ namespace IntegratedServices
             BaseServices Service = new BaseServices();
             try
             {
-                var data = JsonConvert.SerializeObject((object)EnterprisePartnerID);
+                var data = JsonConvert.SerializeObject(EnterprisePartnerID);
                 // As with the enterprise partner lookup, the ID is both the JSON body and the last
                 // route segment.
                 var url = "api/GetStores/" + EnterprisePartnerID;
-                // The result is returned without a string cast, unlike the other Post calls.
                 return Service.Post(Config.SelsaNor_PartnerServiceUrl, data, url);
             }
             catch (Exception ex)
@@ -124,7 +119,7 @@ namespace IntegratedServices
             {
                 var data = JsonConvert.SerializeObject((object)obj);
                 var url = "api/GetUsersDetails";
-                return (string)Service.Post(Config.SelsaNor_PartnerServiceUrl, data, url);
+                return Service.Post(Config.SelsaNor_PartnerServiceUrl, data, url);
             }
             catch (Exception ex)
             {
@@ -138,7 +133,7 @@ namespace IntegratedServices
             {
                 var data = JsonConvert.SerializeObject((object)obj);
                 var url = "api/CreateUsers";
-                return (string)Service.Post(Config.SelsaNor_PartnerServiceUrl, data, url);
+                return Service.Post(Config.SelsaNor_PartnerServiceUrl, data, url);
             }
             catch (Exception ex)
             {

@@ -6,8 +6,8 @@ namespace IntegrationService.MsServices
 {
     /// <summary>
     /// Every method here serializes its argument to JSON, sends it to the partner service at
-    /// Config.SelsaNor_PartnerServiceUrl and returns the reply as a string. Any exception,
-    /// including a reply that is not a string, gives null.
+    /// Config.SelsaNor_PartnerServiceUrl and returns the reply as a string. Any exception gives
+    /// null.
     /// </summary>
     public partial class msEnterprisesConfiguration : IEnterprisesConfiguration
     {
@@ -18,15 +18,13 @@ namespace IntegrationService.MsServices
             { 
                 // A null argument serializes to the JSON text "null" and is still sent.
                 var reqEnterprise = JsonConvert.SerializeObject(obj);
-                // The cast to string sits inside the try, so a non-string reply from Get is caught
-                // and turns into null rather than an InvalidCastException.
-                Object resEnterprise = (string)bas.Get(Config.SelsaNor_PartnerServiceUrl, reqEnterprise, "api/SupportTool/GetEnterprise");               
+                Object resEnterprise = bas.Get(Config.SelsaNor_PartnerServiceUrl, reqEnterprise, "api/SupportTool/GetEnterprise");               
                 return resEnterprise;
             }
             catch (Exception E)
             {
-                // Null stands for every failure (bad serialization, network error, bad cast), so
-                // callers cannot tell which one happened.
+                // Null stands for every failure (bad serialization, network error), so callers
+                // cannot tell which one happened.
                 return null;
             }
 
@@ -38,7 +36,7 @@ namespace IntegrationService.MsServices
             { 
                 var reqEnterprise = JsonConvert.SerializeObject(obj);
                 // Add operations use Post, while lookups use Get with the same JSON text.
-                Object resEnterprise = (string)bas.Post(Config.SelsaNor_PartnerServiceUrl, reqEnterprise, "api/SupportTool/AddEnterprise");               
+                Object resEnterprise = bas.Post(Config.SelsaNor_PartnerServiceUrl, reqEnterprise, "api/SupportTool/AddEnterprise");               
                 return resEnterprise;
             }
             catch (Exception E)
@@ -53,7 +51,7 @@ namespace IntegrationService.MsServices
             {
               
                 var reqPartner = JsonConvert.SerializeObject(obj);
-                Object resPartner = (string)bas.Get(Config.SelsaNor_PartnerServiceUrl, reqPartner, "api/SupportTool/GetPartner");            
+                Object resPartner = bas.Get(Config.SelsaNor_PartnerServiceUrl, reqPartner, "api/SupportTool/GetPartner");            
                 return resPartner;
             }
             catch (Exception E)
@@ -67,7 +65,7 @@ namespace IntegrationService.MsServices
             try
             { 
                 var reqPartner = JsonConvert.SerializeObject(obj);
-                Object resPartner = (string)bas.Post(Config.SelsaNor_PartnerServiceUrl, reqPartner, "api/SupportTool/AddPartner");             
+                Object resPartner = bas.Post(Config.SelsaNor_PartnerServiceUrl, reqPartner, "api/SupportTool/AddPartner");             
                 return resPartner;
             }
             catch (Exception E)
@@ -82,7 +80,7 @@ namespace IntegrationService.MsServices
             {
                 
                 var reqPartner = JsonConvert.SerializeObject(obj);
-                Object resPartner = (string)bas.Post(Config.SelsaNor_PartnerServiceUrl, reqPartner, "api/SupportTool/AddChannel");  
+                Object resPartner = bas.Post(Config.SelsaNor_PartnerServiceUrl, reqPartner, "api/SupportTool/AddChannel");  
               
                 return resPartner;
             }
@@ -98,7 +96,7 @@ namespace IntegrationService.MsServices
             {
 
                 var req = JsonConvert.SerializeObject(obj);
-                Object res = (string)bas.Get(Config.SelsaNor_PartnerServiceUrl, req, "api/SupportTool/GetStore");
+                Object res = bas.Get(Config.SelsaNor_PartnerServiceUrl, req, "api/SupportTool/GetStore");
                 return res;
             }
             catch (Exception E)
@@ -115,7 +113,7 @@ namespace IntegrationService.MsServices
                 var req = JsonConvert.SerializeObject(obj);
                 // Unlike the other methods, this one calls an Enterprise route rather than a
                 // SupportTool route.
-                Object res = (string)bas.Post(Config.SelsaNor_PartnerServiceUrl, req, "api/Enterprise/AddSupervisor");
+                Object res = bas.Post(Config.SelsaNor_PartnerServiceUrl, req, "api/Enterprise/AddSupervisor");
                 return res;
             }
             catch (Exception E)

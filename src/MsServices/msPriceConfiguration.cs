@@ -6,8 +6,8 @@ namespace IntegrationService.MsServices
 {
     /// <summary>
     /// Each method posts the argument as JSON to the same price-service base URL; only the route
-    /// differs. Any exception during serialization, the post or the cast yields null, so callers
-    /// must treat null as failure.
+    /// differs. Any exception during serialization or the post yields null, so callers must treat
+    /// null as failure.
     /// </summary>
     public class msPriceConfiguration: IPriceConfiguration
     {
@@ -19,9 +19,7 @@ namespace IntegrationService.MsServices
                 // Because obj is dynamic, serialization follows its runtime type, so anonymous
                 // objects and JObjects both serialize as their own shape.
                 var data = JsonConvert.SerializeObject(obj);
-                // The cast to string throws if Post returns a non-string, and that is also caught
-                // and turned into null.
-                return (string)objService.Post(Config.SelsaNor_PriceServiceUrl, data, "api/GetPartnerPricingList");
+                return objService.Post(Config.SelsaNor_PriceServiceUrl, data, "api/GetPartnerPricingList");
             }
             catch (Exception e)
             {
@@ -35,7 +33,7 @@ namespace IntegrationService.MsServices
             try
             {
                 var data = JsonConvert.SerializeObject(obj);
-                return (string)objService.Post(Config.SelsaNor_PriceServiceUrl, data, "api/GetPriceForWarehouseCatalogPriceID");
+                return objService.Post(Config.SelsaNor_PriceServiceUrl, data, "api/GetPriceForWarehouseCatalogPriceID");
             }
             catch (Exception e)
             {
@@ -49,7 +47,7 @@ namespace IntegrationService.MsServices
             try
             {
                 var data = JsonConvert.SerializeObject(obj);
-                return (string)objService.Post(Config.SelsaNor_PriceServiceUrl, data, "api/getModelDetailsForPrice");
+                return objService.Post(Config.SelsaNor_PriceServiceUrl, data, "api/getModelDetailsForPrice");
             }
             catch (Exception e)
             {
@@ -63,7 +61,7 @@ namespace IntegrationService.MsServices
             try
             {
                 var data = JsonConvert.SerializeObject(obj);
-                return (string)objService.Post(Config.SelsaNor_PriceServiceUrl, data, "api/uploadPrice");
+                return objService.Post(Config.SelsaNor_PriceServiceUrl, data, "api/uploadPrice");
             }
             catch (Exception e)
             {
@@ -81,7 +79,7 @@ namespace IntegrationService.MsServices
             try
             {
                 var data = JsonConvert.SerializeObject(obj);
-                return (string)objService.Post(Config.SelsaNor_PriceServiceUrl, data, "api/GetPriceForWarehouse_xCatalogPriceID");
+                return objService.Post(Config.SelsaNor_PriceServiceUrl, data, "api/GetPriceForWarehouse_xCatalogPriceID");
             }
             catch (Exception e)
             {

@@ -6,7 +6,7 @@ namespace IntegrationService.MsServices
     /// <summary>
     /// Implements ITransaction_MS by posting each request as JSON to the transaction service at
     /// Config.SelsaNor_TransactionServiceUrl; every method returns the response string, or null when
-    /// serializing, posting or casting throws.
+    /// serializing or posting throws.
     /// </summary>
     public partial class msTransaction_MS: IntegrationService.IServices.ITransaction_MS
     {
@@ -19,9 +19,7 @@ namespace IntegrationService.MsServices
             {
                 // A null obj serializes to the JSON text null and is still posted.
                 var obj1 = JsonConvert.SerializeObject(obj);
-                // The cast to string throws InvalidCastException if Post returns any other type,
-                // and the catch below turns that into null as well.
-                return  (string)service.Post(Config.SelsaNor_TransactionServiceUrl, obj1, "api/LogisticMock/GetTrackingDetails");
+                return service.Post(Config.SelsaNor_TransactionServiceUrl, obj1, "api/LogisticMock/GetTrackingDetails");
             }
             catch (Exception ex)
             {
@@ -38,7 +36,7 @@ namespace IntegrationService.MsServices
             try
             {
                 var s= JsonConvert.SerializeObject(obj);
-                return (string)service.Post(Config.SelsaNor_TransactionServiceUrl, s, "api/Quote/GetInspectionResult");
+                return service.Post(Config.SelsaNor_TransactionServiceUrl, s, "api/Quote/GetInspectionResult");
             }
             catch (Exception ex)
             {
@@ -53,7 +51,7 @@ namespace IntegrationService.MsServices
             try
             {
                 var s = JsonConvert.SerializeObject(obj);
-                return (string)service.Post(Config.SelsaNor_TransactionServiceUrl, s, "api/DeviceReport/SaveTestFailedImageDetail");
+                return service.Post(Config.SelsaNor_TransactionServiceUrl, s, "api/DeviceReport/SaveTestFailedImageDetail");
             }
             catch (Exception ex)
             {
@@ -67,7 +65,7 @@ namespace IntegrationService.MsServices
             try
             {
                 var s = JsonConvert.SerializeObject(obj);
-                return (string)service.Post(Config.SelsaNor_TransactionServiceUrl, s, "api/DeviceReport/SearchTestFailedImageDetail");
+                return service.Post(Config.SelsaNor_TransactionServiceUrl, s, "api/DeviceReport/SearchTestFailedImageDetail");
             }
             catch (Exception ex)
             {
@@ -81,7 +79,7 @@ namespace IntegrationService.MsServices
             try
             {
                 var s = JsonConvert.SerializeObject(obj);
-                return (string)service.Post(Config.SelsaNor_TransactionServiceUrl, s, "api/DeviceReport/InspectionTestFailedDetail");
+                return service.Post(Config.SelsaNor_TransactionServiceUrl, s, "api/DeviceReport/InspectionTestFailedDetail");
             }
             catch (Exception ex)
             {
@@ -97,7 +95,7 @@ namespace IntegrationService.MsServices
             try
             {
                 var s = JsonConvert.SerializeObject(obj);
-                return (string)service.Post(Config.SelsaNor_TransactionServiceUrl, s, "api/getOrderDetailFromIMEI");
+                return service.Post(Config.SelsaNor_TransactionServiceUrl, s, "api/getOrderDetailFromIMEI");
             }
             catch (Exception ex)
             {
@@ -113,7 +111,7 @@ namespace IntegrationService.MsServices
             try
             {
                 var s = JsonConvert.SerializeObject(obj);
-                return (string)service.Post(Config.SelsaNor_TransactionServiceUrl, s, "api/getOrderDetailStatusWarehouse_X");
+                return service.Post(Config.SelsaNor_TransactionServiceUrl, s, "api/getOrderDetailStatusWarehouse_X");
             }
             catch (Exception ex)
             {
