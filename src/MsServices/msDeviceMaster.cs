@@ -18,10 +18,9 @@ namespace IntegrationService.MsServices
             BaseServices bs = new BaseServices();
             try
             {
-                string result = "";
                 // Endpoints without input still go through POST with an empty body rather than
                 // GET.
-                result = bs.Post(Config.SelsaNor_MasterServiceUrl, "", "api/PhoneModelList");
+                string result = bs.Post(Config.SelsaNor_MasterServiceUrl, "", "api/PhoneModelList");
                 return result;
             }
             catch (Exception ex) { return null; }
@@ -31,11 +30,10 @@ namespace IntegrationService.MsServices
             BaseServices bs = new BaseServices();
             try
             {
-                string result = "";
                 string json = JsonConvert.SerializeObject(obj);
                 // This is the only call aimed at the partner service URL; everything else targets
                 // the master service.
-                result = bs.Post(Config.SelsaNor_PartnerServiceUrl, json, "api/enterprise/get-override-phonemodels");
+                string result = bs.Post(Config.SelsaNor_PartnerServiceUrl, json, "api/enterprise/get-override-phonemodels");
                 return result;
             }
             catch (Exception ex) { return null; }
@@ -45,8 +43,7 @@ namespace IntegrationService.MsServices
             BaseServices bs = new BaseServices();
             try
             {
-                string result = "";
-                result = bs.Post(Config.SelsaNor_MasterServiceUrl, "", "api/PhoneModelTacList");
+                string result = bs.Post(Config.SelsaNor_MasterServiceUrl, "", "api/PhoneModelTacList");
                 return result;
             }
             catch (Exception ex) { return null; }
@@ -93,8 +90,7 @@ namespace IntegrationService.MsServices
             BaseServices bs = new BaseServices();
             try
             {
-                string result = "";
-                result = bs.Post(Config.SelsaNor_MasterServiceUrl, "", "api/GetPhoneModels");
+                string result = bs.Post(Config.SelsaNor_MasterServiceUrl, "", "api/GetPhoneModels");
                 return result;
             }
             catch (Exception ex) { return null; }
@@ -106,8 +102,7 @@ namespace IntegrationService.MsServices
             BaseServices bs = new BaseServices();
             try
             {
-                string result = "";
-                result = bs.Post(Config.SelsaNor_MasterServiceUrl, "", "api/GetPhoneModelAliases");
+                string result = bs.Post(Config.SelsaNor_MasterServiceUrl, "", "api/GetPhoneModelAliases");
                 return result;
             }
             catch (Exception ex) { return null; }
@@ -173,8 +168,7 @@ namespace IntegrationService.MsServices
             BaseServices bs = new BaseServices();
             try
             {
-                string result = "";
-                result = bs.Post(Config.SelsaNor_MasterServiceUrl, "", "api/Warehouse_XGetAllPhoneModels");
+                string result = bs.Post(Config.SelsaNor_MasterServiceUrl, "", "api/Warehouse_XGetAllPhoneModels");
                 return result;
             }
             catch (Exception ex) { return null; }

@@ -172,10 +172,9 @@ namespace IntegrationService.MsServices
             {
                 var objJsonString = JsonConvert.SerializeObject(obj);
                 var result = bs.Post(Config.SelsaNor_TransactionServiceUrl, objJsonString, "api/GetLostDevices");
-                List<BOH> boh;
                 // A reply that is not a JSON array of BOH throws here and ends up as null, the
                 // same as a network failure.
-                boh = JsonConvert.DeserializeObject<List<BOH>>(result);
+                List<BOH> boh = JsonConvert.DeserializeObject<List<BOH>>(result);
 
                 return boh;
             }
