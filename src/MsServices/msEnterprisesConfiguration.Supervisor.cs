@@ -20,12 +20,12 @@ namespace IntegrationService.MsServices
                 // The whole dynamic argument is serialized as it stands, so the partner service
                 // receives exactly the properties the caller set; a null argument serializes to
                 // the JSON literal null and is still posted.
-                dynamic obj1 = JsonConvert.SerializeObject(obj);
+                dynamic json = JsonConvert.SerializeObject(obj);
 
                 // Post receives the JSON text built above, and its reply string is handed back
                 // unparsed as the result, so callers must read the partner service's own reply
                 // format.
-                string response = _BaseServices.Post(Config.SelsaNor_PartnerServiceUrl, obj1, "api/Supervisor/GetSupervisorDetails");
+                string response = _BaseServices.Post(Config.SelsaNor_PartnerServiceUrl, json, "api/Supervisor/GetSupervisorDetails");
                 return response;
             }
             catch (Exception)
@@ -48,9 +48,9 @@ namespace IntegrationService.MsServices
 
             try
             {
-                dynamic obj1 = JsonConvert.SerializeObject(obj);
+                dynamic json = JsonConvert.SerializeObject(obj);
 
-                string response = _BaseServices.Post(Config.SelsaNor_PartnerServiceUrl, obj1, "api/Supervisor/IsAllSellerAllow");
+                string response = _BaseServices.Post(Config.SelsaNor_PartnerServiceUrl, json, "api/Supervisor/IsAllSellerAllow");
                 return response;
             }
             catch (Exception)
@@ -70,9 +70,9 @@ namespace IntegrationService.MsServices
 
             try
             {
-                dynamic obj1 = JsonConvert.SerializeObject(obj);
+                dynamic json = JsonConvert.SerializeObject(obj);
 
-                string response = _BaseServices.Post(Config.SelsaNor_PartnerServiceUrl, obj1, "api/Customer/LinkCustomerToSupervisor");
+                string response = _BaseServices.Post(Config.SelsaNor_PartnerServiceUrl, json, "api/Customer/LinkCustomerToSupervisor");
                 return response;
             }
             catch (Exception)
@@ -92,9 +92,9 @@ namespace IntegrationService.MsServices
 
             try
             {
-                dynamic obj1 = JsonConvert.SerializeObject(obj);
+                dynamic json = JsonConvert.SerializeObject(obj);
 
-                string response = _BaseServices.Post(Config.SelsaNor_PartnerServiceUrl, obj1, "api/Supervisor/DeleteSupervisor");
+                string response = _BaseServices.Post(Config.SelsaNor_PartnerServiceUrl, json, "api/Supervisor/DeleteSupervisor");
                 return response;
             }
             catch (Exception)
@@ -114,11 +114,11 @@ namespace IntegrationService.MsServices
 
             try
             {
-                dynamic obj1 = JsonConvert.SerializeObject(obj);
+                dynamic json = JsonConvert.SerializeObject(obj);
 
                 // Deleting a customer goes through the Customer controller, while supervisor
                 // deletion uses the Supervisor controller.
-                string response = _BaseServices.Post(Config.SelsaNor_PartnerServiceUrl, obj1, "api/Customer/DeleteCustomer");
+                string response = _BaseServices.Post(Config.SelsaNor_PartnerServiceUrl, json, "api/Customer/DeleteCustomer");
                 return response;
             }
             catch (Exception)
@@ -138,11 +138,11 @@ namespace IntegrationService.MsServices
 
             try
             {
-                dynamic obj1 = JsonConvert.SerializeObject(obj);
+                dynamic json = JsonConvert.SerializeObject(obj);
 
                 // This route is not under api/Supervisor or api/Customer, unlike the supervisor
                 // and customer methods in this class.
-                string response = _BaseServices.Post(Config.SelsaNor_PartnerServiceUrl, obj1, "api/verify-store");
+                string response = _BaseServices.Post(Config.SelsaNor_PartnerServiceUrl, json, "api/verify-store");
                 return response;
             }
             catch (Exception)
@@ -162,11 +162,11 @@ namespace IntegrationService.MsServices
 
             try
             {
-                dynamic obj1 = JsonConvert.SerializeObject(obj);
+                dynamic json = JsonConvert.SerializeObject(obj);
 
                 // The warehouse lookup posts to its own route at the api root; the same partner
                 // service URL is used by every method here.
-                string response = _BaseServices.Post(Config.SelsaNor_PartnerServiceUrl, obj1, "api/getWarehouseAdminID");
+                string response = _BaseServices.Post(Config.SelsaNor_PartnerServiceUrl, json, "api/getWarehouseAdminID");
                 return response;
             }
             catch (Exception)

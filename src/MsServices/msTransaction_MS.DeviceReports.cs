@@ -15,13 +15,13 @@ namespace IntegrationService.MsServices
     {
         public List<BOH> getAgedDevices(object obj)
         {
-            BaseServices obj1 = new BaseServices();
+            BaseServices baseServices = new BaseServices();
             try
             {
                 var parameters = JsonConvert.SerializeObject(obj);
                 // A failed Post and a reply that is not a JSON array of BOH both end here as null.
                 // A JSON "null" reply also gives null, not an empty list.
-                var result = JsonConvert.DeserializeObject<List<BOH>>(obj1.Post(Config.SelsaNor_TransactionServiceUrl, parameters, "api/GetAgedDevices"));
+                var result = JsonConvert.DeserializeObject<List<BOH>>(baseServices.Post(Config.SelsaNor_TransactionServiceUrl, parameters, "api/GetAgedDevices"));
                 return result;
             }
             catch (Exception ex)
@@ -32,11 +32,11 @@ namespace IntegrationService.MsServices
 
         public List<BOH> GetStatusForBOH(object obj)
         {
-            BaseServices obj1 = new BaseServices();
+            BaseServices baseServices = new BaseServices();
             try
             {
                 var parameters = JsonConvert.SerializeObject(obj);
-                var result = JsonConvert.DeserializeObject<List<BOH>>(obj1.Post(Config.SelsaNor_TransactionServiceUrl, parameters, "api/GetStatusForBOH"));
+                var result = JsonConvert.DeserializeObject<List<BOH>>(baseServices.Post(Config.SelsaNor_TransactionServiceUrl, parameters, "api/GetStatusForBOH"));
                 return result;
             }
             catch (Exception ex)
@@ -47,15 +47,12 @@ namespace IntegrationService.MsServices
 
         public object GetCustomerEncryptedData(string orderdetailid)
         {
-            BaseServices obj1 = new BaseServices();
+            BaseServices baseServices = new BaseServices();
             try
             {
-                // This serialized value is never sent; only the raw id in the route reaches the
-                // service.
-                var parameters = JsonConvert.SerializeObject(orderdetailid);
                 // The id goes into the route unescaped, so characters such as '/' or '?' in it
                 // change the path that is called; the body is sent empty.
-                var result = obj1.Get(Config.SelsaNor_TransactionServiceUrl, "", "api/get-customer-encrypted-doc/" + orderdetailid);
+                var result = baseServices.Get(Config.SelsaNor_TransactionServiceUrl, "", "api/get-customer-encrypted-doc/" + orderdetailid);
                 return result;
             }
             catch (Exception ex)
@@ -66,13 +63,13 @@ namespace IntegrationService.MsServices
 
         public object GetQuotedHistoryReportCustomerData(object obj)
         {
-            BaseServices obj1 = new BaseServices();
+            BaseServices baseServices = new BaseServices();
             try
             {
                 var parameters = JsonConvert.SerializeObject(obj);
                 // The reply string is returned as it comes, without deserializing, so callers
                 // parse it themselves.
-                var result = obj1.Post(Config.SelsaNor_TransactionServiceUrl, parameters, "api/DeviceReport/GetQuotedHistoryReportCustomerData");
+                var result = baseServices.Post(Config.SelsaNor_TransactionServiceUrl, parameters, "api/DeviceReport/GetQuotedHistoryReportCustomerData");
                 return result;
             }
             catch (Exception ex)
@@ -83,11 +80,11 @@ namespace IntegrationService.MsServices
 
         public object GetImageCapturedReport(object obj)
         {
-            BaseServices obj1 = new BaseServices();
+            BaseServices baseServices = new BaseServices();
             try
             {
                 var parameters = JsonConvert.SerializeObject(obj);
-                var result = obj1.Post(Config.SelsaNor_TransactionServiceUrl, parameters, "api/DeviceReport/GetImageCapturedReport");
+                var result = baseServices.Post(Config.SelsaNor_TransactionServiceUrl, parameters, "api/DeviceReport/GetImageCapturedReport");
                 return result;
             }
             catch (Exception ex)
@@ -98,11 +95,11 @@ namespace IntegrationService.MsServices
 
         public object CapturingConditionImages(object obj)
         {
-            BaseServices obj1 = new BaseServices();
+            BaseServices baseServices = new BaseServices();
             try
             {
                 var parameters = JsonConvert.SerializeObject(obj);
-                var result = obj1.Post(Config.SelsaNor_TransactionServiceUrl, parameters, "api/capturing-condition-images");
+                var result = baseServices.Post(Config.SelsaNor_TransactionServiceUrl, parameters, "api/capturing-condition-images");
                 return result;
             }
             catch (Exception ex)
@@ -113,11 +110,11 @@ namespace IntegrationService.MsServices
 
         public object GetImageCapturedReportByID(object obj)
         {
-            BaseServices obj1 = new BaseServices();
+            BaseServices baseServices = new BaseServices();
             try
             {
                 var parameters = JsonConvert.SerializeObject(obj);
-                var result = obj1.Post(Config.SelsaNor_TransactionServiceUrl, parameters, "api/DeviceReport/GetImageCapturedReportByID");
+                var result = baseServices.Post(Config.SelsaNor_TransactionServiceUrl, parameters, "api/DeviceReport/GetImageCapturedReportByID");
                 return result;
             }
             catch (Exception ex)
@@ -128,13 +125,13 @@ namespace IntegrationService.MsServices
 
         public string AddTransactionReportNotes(TransactionReportNotes obj)
         {
-            BaseServices obj1 = new BaseServices();
+            BaseServices baseServices = new BaseServices();
             try
             {
                 var parameters = JsonConvert.SerializeObject(obj);
                 // The extra null goes to a four-argument Post overload; the notes methods use it
                 // while the others use the three-argument form.
-                var result = obj1.Post(Config.SelsaNor_TransactionServiceUrl, parameters, "api/WarehouseInspection/AddTransactionReportNotes", null);
+                var result = baseServices.Post(Config.SelsaNor_TransactionServiceUrl, parameters, "api/WarehouseInspection/AddTransactionReportNotes", null);
                 return result;
             }
             catch (Exception ex)
@@ -145,13 +142,13 @@ namespace IntegrationService.MsServices
 
         public string GetTransactionReportNotes(TransactionReportNotes obj)
         {
-            BaseServices obj1 = new BaseServices();
+            BaseServices baseServices = new BaseServices();
             try
             {
                 var parameters = JsonConvert.SerializeObject(obj);
                 // Notes are fetched through a POST that sends the whole notes object as the
                 // filter.
-                var result = obj1.Post(Config.SelsaNor_TransactionServiceUrl, parameters, "api/WarehouseInspection/GetTransactionReportNotes", null);
+                var result = baseServices.Post(Config.SelsaNor_TransactionServiceUrl, parameters, "api/WarehouseInspection/GetTransactionReportNotes", null);
                 return result;
             }
             catch (Exception ex)

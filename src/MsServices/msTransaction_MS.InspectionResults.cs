@@ -18,8 +18,8 @@ namespace IntegrationService.MsServices
             try
             {
                 // A null obj serializes to the JSON text null and is still posted.
-                var obj1 = JsonConvert.SerializeObject(obj);
-                return service.Post(Config.SelsaNor_TransactionServiceUrl, obj1, "api/LogisticMock/GetTrackingDetails");
+                var json = JsonConvert.SerializeObject(obj);
+                return service.Post(Config.SelsaNor_TransactionServiceUrl, json, "api/LogisticMock/GetTrackingDetails");
             }
             catch (Exception ex)
             {
@@ -35,8 +35,8 @@ namespace IntegrationService.MsServices
             BaseServices service = new BaseServices();
             try
             {
-                var s= JsonConvert.SerializeObject(obj);
-                return service.Post(Config.SelsaNor_TransactionServiceUrl, s, "api/Quote/GetInspectionResult");
+                var json = JsonConvert.SerializeObject(obj);
+                return service.Post(Config.SelsaNor_TransactionServiceUrl, json, "api/Quote/GetInspectionResult");
             }
             catch (Exception ex)
             {
@@ -50,8 +50,8 @@ namespace IntegrationService.MsServices
             BaseServices service = new BaseServices();
             try
             {
-                var s = JsonConvert.SerializeObject(obj);
-                return service.Post(Config.SelsaNor_TransactionServiceUrl, s, "api/DeviceReport/SaveTestFailedImageDetail");
+                var json = JsonConvert.SerializeObject(obj);
+                return service.Post(Config.SelsaNor_TransactionServiceUrl, json, "api/DeviceReport/SaveTestFailedImageDetail");
             }
             catch (Exception ex)
             {
@@ -64,8 +64,8 @@ namespace IntegrationService.MsServices
             BaseServices service = new BaseServices();
             try
             {
-                var s = JsonConvert.SerializeObject(obj);
-                return service.Post(Config.SelsaNor_TransactionServiceUrl, s, "api/DeviceReport/SearchTestFailedImageDetail");
+                var json = JsonConvert.SerializeObject(obj);
+                return service.Post(Config.SelsaNor_TransactionServiceUrl, json, "api/DeviceReport/SearchTestFailedImageDetail");
             }
             catch (Exception ex)
             {
@@ -78,8 +78,8 @@ namespace IntegrationService.MsServices
             BaseServices service = new BaseServices();
             try
             {
-                var s = JsonConvert.SerializeObject(obj);
-                return service.Post(Config.SelsaNor_TransactionServiceUrl, s, "api/DeviceReport/InspectionTestFailedDetail");
+                var json = JsonConvert.SerializeObject(obj);
+                return service.Post(Config.SelsaNor_TransactionServiceUrl, json, "api/DeviceReport/InspectionTestFailedDetail");
             }
             catch (Exception ex)
             {
@@ -94,8 +94,8 @@ namespace IntegrationService.MsServices
             BaseServices service = new BaseServices();
             try
             {
-                var s = JsonConvert.SerializeObject(obj);
-                return service.Post(Config.SelsaNor_TransactionServiceUrl, s, "api/getOrderDetailFromIMEI");
+                var json = JsonConvert.SerializeObject(obj);
+                return service.Post(Config.SelsaNor_TransactionServiceUrl, json, "api/getOrderDetailFromIMEI");
             }
             catch (Exception ex)
             {
@@ -110,8 +110,8 @@ namespace IntegrationService.MsServices
             BaseServices service = new BaseServices();
             try
             {
-                var s = JsonConvert.SerializeObject(obj);
-                return service.Post(Config.SelsaNor_TransactionServiceUrl, s, "api/getOrderDetailStatusWarehouse_X");
+                var json = JsonConvert.SerializeObject(obj);
+                return service.Post(Config.SelsaNor_TransactionServiceUrl, json, "api/getOrderDetailStatusWarehouse_X");
             }
             catch (Exception ex)
             {
