@@ -5,8 +5,8 @@ using System;
 namespace IntegrationService.Example
 {
     /// <summary>
-    /// Calls a few jobs of the library against the services that App.config names and prints each
-    /// reply. Arguments: user name, enterprise id, UDI.
+    /// Calls a few of the library's methods against the services that App.config names and
+    /// prints each reply. Arguments: user name, enterprise id, UDI.
     /// </summary>
     public static class Program
     {

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace IntegrationService.Tests
 {
-    /// <summary>The rules, branches and error paths that the jobs rest on.</summary>
+    /// <summary>The rules, branches and error paths that those calls rest on.</summary>
     public class RuleTests : ServiceTest
     {
         [Fact]

@@ -7,8 +7,8 @@ using Xunit;
 
 namespace IntegrationService.Tests
 {
-    /// <summary>One short test for each job, through the ms* classes as a caller uses them.</summary>
-    public class JobTests : ServiceTest
+    /// <summary>One short test for each area of the library, through the ms* classes as a caller uses them.</summary>
+    public class ServiceClientTests : ServiceTest
     {
         [Fact]
         public void DeviceCatalogue()
